@@ -1,5 +1,6 @@
 using System;
 using MeldeLin;
+using MeldeLin.Resources;
 
 class Machine
 {
@@ -19,5 +20,7 @@ class Program
 
         var bad = JsonHelper.GetObjectFromJsonString<Machine>("{\"Name\":");
         Console.WriteLine("Malformed JSON: " + bad.Item2.Message);
+
+        Console.WriteLine("Texts: " + TextResource.RS_OK + ", " + TextResource.RS_CANCEL);
     }
 }
