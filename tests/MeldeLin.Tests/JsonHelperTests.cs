@@ -1,4 +1,3 @@
-using MeldeLin;
 using Xunit;
 
 namespace MeldeLin.Tests

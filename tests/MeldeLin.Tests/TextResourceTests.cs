@@ -1,5 +1,4 @@
 using System.Reflection;
-using MeldeLin;
 using MeldeLin.Resources;
 using Xunit;
 
